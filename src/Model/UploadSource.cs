@@ -1,0 +1,11 @@
+namespace braleto.pa.flickr.Model
+{
+    /// <summary>
+    /// Where the photos being uploaded come from.
+    /// </summary>
+    public enum UploadSource
+    {
+        Album,
+        Series,
+    }
+}
