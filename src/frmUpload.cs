@@ -648,11 +648,11 @@ namespace braleto.pa.flickr
 			}
 			else
 			{
-				// Friends and family together map to Restricted, friends alone to Friends, family
-				// alone to Family, and neither to Private.
+				// Friends and family together map to PrivateAndFamilyAndFriends, friends alone to
+				// PrivateAndFriends, family alone to PrivateAndFamily, and neither to Private.
 				batch.Set.Privacy = cbFriends.Checked
-										  ? (cbFamily.Checked ? Model.SetPrivacy.Restricted : Model.SetPrivacy.Friends)
-										  : (cbFamily.Checked ? Model.SetPrivacy.Family : Model.SetPrivacy.Private);
+										  ? (cbFamily.Checked ? Model.SetPrivacy.PrivateAndFamilyAndFriends : Model.SetPrivacy.PrivateAndFriends)
+										  : (cbFamily.Checked ? Model.SetPrivacy.PrivateAndFamily : Model.SetPrivacy.Private);
 			}
 			// Each batch receives Clone() of the shared settings rather than the shared instance.
 			batch.PreProcessingSettings = Program._uploadParam.PreProcessingSettings.Clone();

@@ -408,9 +408,7 @@ namespace braleto.pa.flickr.Model
             {
                 using (var cmd = new FbCommand(sql, _conn))
                 {
-                    // Firebird may return count(*) as a 64-bit value, in which case this unboxing
-                    // cast throws.
-                    return (int) cmd.ExecuteScalar();
+                    return Convert.ToInt32(cmd.ExecuteScalar());
                 }
             }
             finally
@@ -428,7 +426,7 @@ namespace braleto.pa.flickr.Model
             {
                 using (var cmd = new FbCommand(sql, _conn))
                 {
-                    return (int) cmd.ExecuteScalar();
+                    return Convert.ToInt32(cmd.ExecuteScalar());
                 }
             }
             finally

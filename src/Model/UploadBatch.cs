@@ -54,6 +54,7 @@ namespace braleto.pa.flickr.Model
         
         private Flickr _flickr;
         private bool _preprocessed;
+        private bool _cancelRequested;
         private Server _server;
 
         protected virtual void OnImageUploadError(ImageEventHandlerArgs args)
@@ -701,6 +702,7 @@ namespace braleto.pa.flickr.Model
         {
             if (_uploader != null)
             {
+                _cancelRequested = true;
                 Stopwatch.Stop();
                 UpdateBusy();
                 _uploader.CancelAsync();
@@ -711,8 +713,19 @@ namespace braleto.pa.flickr.Model
                 _preproccesor.CancelAsync();
             }
         }
+        /// <summary>
+        /// Busy while the upload worker runs; once it has ended, the outcome of the run.
+        /// </summary>
         public void UpdateBusy()
         {
+            if (_uploader != null && _uploader.IsBusy)
+                Status = UploadStatus.Busy;
+            else if (_cancelRequested)
+                Status = UploadStatus.Cancelled;
+            else if (Errors > 0 || !string.IsNullOrEmpty(ErrorMessage))
+                Status = UploadStatus.CompleteWithErrors;
+            else
+                Status = UploadStatus.Complete;
         }
 
         /// <summary>

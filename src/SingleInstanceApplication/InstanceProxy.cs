@@ -26,6 +26,7 @@ namespace SingleInstanceApplication
         {
             IsFirstInstance = isFirstInstance;
             CommandLineArgs = commandLineArgs;
+            ApplicationInstanceManager.SignalArguments();
         }
     }
 }
