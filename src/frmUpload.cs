@@ -59,6 +59,10 @@ namespace braleto.pa.flickr
 			RefreshArchives();
 
 			this._loading = false;
+			// Binding makes the first archive current, and choosing it again raises no
+			// PositionChanged, so its sources are loaded here unless a restored archive loaded them.
+			if (this._server == null)
+				bsArchives_PositionChanged(this, EventArgs.Empty);
 		}
 
 		private void RefreshPreProcessingOptions()
@@ -481,7 +485,7 @@ namespace braleto.pa.flickr
 		{
 			this._setNameLocked = false;
 			var albums = _server.GetAlbumsList(id);
-			bsAlbums.DataSource = albums;
+			Rebind(bsAlbums, albums);
 			if ((Program._uploadParam != null) && (Program._uploadParam.Source == UploadSource.Album))
 			{
 				var album = albums.FindIndex(0, a => a.Id == Program._uploadParam.SourceId);
@@ -692,7 +696,7 @@ namespace braleto.pa.flickr
 			// is bound.
 			if (String.IsNullOrEmpty(this.txtFilterDescription.Text) && (this.udYear.Value == 0))
 			{
-				this.bsSeries.DataSource = this._series;
+				Rebind(this.bsSeries, this._series);
 				return;
 			}
 			IEnumerable<ArchiveSeries> filteredSeries = this._series;
@@ -703,7 +707,19 @@ namespace braleto.pa.flickr
 			// but a series from 2018 to 2020 does not match 2019.
 			if (this.udYear.Value > 0)
 				filteredSeries = filteredSeries.Where(s => (s.DateFrom.Year == this.udYear.Value) || (s.DateUntil.Year == this.udYear.Value));
-			this.bsSeries.DataSource = filteredSeries.ToList();
+			Rebind(this.bsSeries, filteredSeries.ToList());
+		}
+
+		/// <summary>
+		/// Refills the list that the binding source holds. Under Mono, binding another list raises
+		/// PositionChanged while Current still throws, and fails when the new list is shorter than
+		/// the old position.
+		/// </summary>
+		private static void Rebind(BindingSource source, System.Collections.IEnumerable items)
+		{
+			source.Clear();
+			foreach (var item in items)
+				source.Add(item);
 		}
 
 		private void udYear_ValueChanged(object sender, EventArgs e)
