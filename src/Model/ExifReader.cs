@@ -63,9 +63,9 @@ namespace braleto.pa.flickr.Model
                     case ExifOrientation.BottomRight:
                         return RotateFlipType.Rotate180FlipNone;
                     case ExifOrientation.RightTop:
-                        return RotateFlipType.Rotate270FlipNone;
-                    case ExifOrientation.LeftBottom:
                         return RotateFlipType.Rotate90FlipNone;
+                    case ExifOrientation.LeftBottom:
+                        return RotateFlipType.Rotate270FlipNone;
                     default:
                         return RotateFlipType.RotateNoneFlipNone;
                 }

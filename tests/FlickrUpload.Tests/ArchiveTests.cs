@@ -83,7 +83,7 @@ namespace braleto.pa.flickr.Tests
             {
                 wizard.Show();
                 Assert.Equal("File not found:archive4.asf", message);
-                Assert.Equal(0, TestArchive.Get<BindingSource>(wizard, "bsArchives").Count);
+                Assert.Empty(TestArchive.Get<BindingSource>(wizard, "bsArchives"));
             }
         }
     }

@@ -7,7 +7,9 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using braleto.pa.flickr.Controller;
+using braleto.pa.flickr.Model;
 using FirebirdSql.Data.FirebirdClient;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -53,16 +55,14 @@ namespace braleto.pa.flickr.Tests
             return Path.Combine(dir, path);
         }
 
-        public static string Run(string program, string arguments)
+        public static void Run(string program, string arguments)
         {
-            var info = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var process = Process.Start(info))
+            using (var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false }))
             {
-                var output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                if (process.ExitCode != 0)
-                    throw new InvalidOperationException(program + " " + arguments + " failed: " + output);
-                return output;
+                if (!process.WaitForExit(60000))
+                    process.Kill();
+                if (!process.HasExited || process.ExitCode != 0)
+                    throw new InvalidOperationException(program + " " + arguments + " failed");
             }
         }
 
@@ -145,6 +145,43 @@ namespace braleto.pa.flickr.Tests
                 act(form);
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Opens the wizard with the main window's Upload button, lets choose pick the source on the
+        /// source page and any option, finishes with the wizard's Upload button, and waits until
+        /// the main window's queue has run every batch.
+        /// </summary>
+        public static UploadBatch[] UploadThroughWizard(Action<FrmUpload> choose)
+        {
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                WhenShown<FrmUpload>(wizard =>
+                {
+                    Get<TabControl>(wizard, "tcMain").SelectedIndex = 1;
+                    choose(wizard);
+                    Get<TabControl>(wizard, "tcMain").SelectedIndex = 4;
+                    Click(wizard, "btnUpload");
+                    if (!wizard.IsDisposed)
+                        wizard.Close();
+                });
+                Click(main, "btnUpload");
+                var batches = Get<BindingSource>(main, "bsBatches").Cast<UploadBatch>().ToArray();
+                Xunit.Assert.NotEmpty(batches);
+                Xunit.Assert.True(Pump(() => batches.All(b => b.Status == UploadStatus.Complete || b.Status == UploadStatus.CompleteWithErrors)));
+                return batches;
+            }
+        }
+
+        /// <summary>
+        /// The photos of a set in the Flickr stand-in's store, in the set's order.
+        /// </summary>
+        public static XElement[] SetPhotos(string setId)
+        {
+            var store = XElement.Load(Path.Combine(FlickrNet.Flickr.StoreDirectory, "store.xml"));
+            var set = store.Element("sets").Elements("set").Single(s => (string)s.Attribute("id") == setId);
+            return set.Elements("photo").Select(p => store.Element("photos").Elements("photo").Single(f => (string)f.Attribute("id") == (string)p.Attribute("id"))).ToArray();
         }
 
         /// <summary>

@@ -1,0 +1,61 @@
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using braleto.pa.flickr.Model;
+using SingleInstanceApplication;
+using Xunit;
+
+namespace braleto.pa.flickr.Tests
+{
+    public class FrmMainTests
+    {
+        [Fact]
+        public void StartRequestSignsInAndOpensWizardOnItsArchiveAndSeries()
+        {
+            var archive = new TestArchive();
+            archive.Execute("INSERT INTO categorie (categorieid, categorie) VALUES (1, 'Travel')");
+            archive.Execute("INSERT INTO categorie (categorieid, categorie) VALUES (2, 'Sports')");
+            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (20, 'Italy', '2019-05-01', '2019-05-10', 1)");
+            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (21, 'Spain', '2019-12-28', '2020-01-03', 1)");
+            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (23, 'Football', '2019-03-01', '2019-03-01', 2)");
+            var request = new XElement("UploadParam");
+            new UploadParam { Server = "localhost", Database = archive.Database, Source = UploadSource.Series, SourceCat = 1, SourceId = 21 }.ToXElement(request);
+            Program._authenticated = false;
+            TestArchive.WhenShown<FrmAuthenticate>(form => TestArchive.Click(form, "btnAuthenticate"));
+            bool? signedIn = null;
+            string tab = null, category = null;
+            ArchiveSeries series = null;
+            TestArchive.WhenShown<FrmUpload>(wizard =>
+            {
+                signedIn = Program._authenticated;
+                tab = TestArchive.Get<TabControl>(wizard, "tcMain").SelectedTab.Name;
+                category = ((SeriesCategory)TestArchive.Get<ComboBox>(wizard, "cmbxCategories").SelectedItem).Name;
+                series = (ArchiveSeries)TestArchive.Get<BindingSource>(wizard, "bsSeries").Current;
+                wizard.Close();
+            });
+
+            using (var main = new FrmMain())
+            {
+                main.AppendArgs(new[] { request.ToString() });
+                main.Show();
+                Assert.True(TestArchive.Pump(() => series != null, 20));
+            }
+            Assert.True(signedIn);
+            Assert.Equal("tpSource", tab);
+            Assert.Equal("Travel", category);
+            Assert.Equal(21, series.Id);
+        }
+
+        [Fact]
+        public void LaterStartHandsItsArgumentsToTheFirstInstance()
+        {
+            string[] received = null;
+            Assert.True(ApplicationInstanceManager.CreateSingleInstance("FlickrUpload", (sender, args) => received = args.CommandLineArgs));
+
+            TestArchive.Run("mono", System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "FlickrUpload.exe") + " \"<UploadParam />\"");
+
+            Assert.True(TestArchive.Pump(() => received != null, 10));
+            Assert.Equal(new[] { "<UploadParam />" }, received);
+        }
+    }
+}
