@@ -713,13 +713,14 @@ namespace braleto.pa.flickr
 		/// <summary>
 		/// Refills the list that the binding source holds. Under Mono, binding another list raises
 		/// PositionChanged while Current still throws, and fails when the new list is shorter than
-		/// the old position.
+		/// the old position. The reset selects the current row in the grid, as binding does.
 		/// </summary>
 		private static void Rebind(BindingSource source, System.Collections.IEnumerable items)
 		{
 			source.Clear();
 			foreach (var item in items)
 				source.Add(item);
+			source.ResetBindings(false);
 		}
 
 		private void udYear_ValueChanged(object sender, EventArgs e)

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using System.Runtime.Remoting.Lifetime;
 using System.Threading;
 
 namespace SingleInstanceApplication
@@ -35,7 +34,6 @@ namespace SingleInstanceApplication
                 return false;
             }
             ChannelServices.RegisterChannel(channel, false);
-            LifetimeServices.LeaseTime = TimeSpan.Zero;
             RemotingServices.Marshal(new InstanceProxy(), CObjectUri);
             ThreadPool.RegisterWaitForSingleObject(ArgumentsArrived, (state, timedOut) =>
                 callback(null, new InstanceCallbackEventArgs(InstanceProxy.IsFirstInstance, InstanceProxy.CommandLineArgs)), null, Timeout.Infinite, false);

@@ -19,6 +19,14 @@ namespace SingleInstanceApplication
         public static string[] CommandLineArgs { get; internal set; }
 
         /// <summary>
+        /// No lease: the object stays published while the first instance runs.
+        /// </summary>
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+
+        /// <summary>
         /// Called through remoting. The setters are internal, so this is the only way outside the
         /// assembly to change the values.
         /// </summary>

@@ -50,7 +50,11 @@ namespace braleto.pa.flickr.Tests
         public void LaterStartHandsItsArgumentsToTheFirstInstance()
         {
             string[] received = null;
+            // Leases short enough to see that the first instance's object outlives its lease.
+            System.Runtime.Remoting.Lifetime.LifetimeServices.LeaseTime = System.TimeSpan.FromSeconds(1);
+            System.Runtime.Remoting.Lifetime.LifetimeServices.LeaseManagerPollTime = System.TimeSpan.FromSeconds(1);
             Assert.True(ApplicationInstanceManager.CreateSingleInstance("FlickrUpload", (sender, args) => received = args.CommandLineArgs));
+            System.Threading.Thread.Sleep(3000);
 
             TestArchive.Run("mono", System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "FlickrUpload.exe") + " \"<UploadParam />\"");
 

@@ -149,7 +149,7 @@ namespace braleto.pa.flickr.Tests
 
         /// <summary>
         /// Opens the wizard with the main window's Upload button, lets choose pick the source on the
-        /// source page and any option, finishes with the wizard's Upload button, and waits until
+        /// source page and any option, goes on with Next and the wizard's Upload button, and waits until
         /// the main window's queue has run every batch.
         /// </summary>
         public static UploadBatch[] UploadThroughWizard(Action<FrmUpload> choose)
@@ -159,9 +159,10 @@ namespace braleto.pa.flickr.Tests
                 main.Show();
                 WhenShown<FrmUpload>(wizard =>
                 {
-                    Get<TabControl>(wizard, "tcMain").SelectedIndex = 1;
+                    Click(wizard, "btnNext");
                     choose(wizard);
-                    Get<TabControl>(wizard, "tcMain").SelectedIndex = 4;
+                    for (int i = 0; i < 3; i++)
+                        Click(wizard, "btnNext");
                     Click(wizard, "btnUpload");
                     if (!wizard.IsDisposed)
                         wizard.Close();

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using braleto.pa.flickr.Model;
 using Xunit;
@@ -90,7 +91,9 @@ namespace braleto.pa.flickr.Tests
             var batch = TestArchive.UploadThroughWizard(wizard =>
             {
                 TestArchive.Get<RadioButton>(wizard, "rbSeries").Checked = true;
-                TestArchive.Get<CheckBox>(wizard, "cbSelectAllSeries").Checked = true;
+                var grid = TestArchive.Get<DataGridView>(wizard, "dgSeries");
+                // Double-clicking a series goes on to the target page.
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
             }).Single();
 
             Assert.Equal(UploadStatus.CompleteWithErrors, batch.Status);
