@@ -186,7 +186,7 @@ namespace braleto.pa.flickr
             this.Controls.Add(this.dgBatches);
             this.Controls.Add(this.panel1);
             this.Name = "FrmMain";
-            this.Text = "Archive2Flickr";
+            this.Text = "Flickr Upload";
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgBatches)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsBatches)).EndInit();
