@@ -19,7 +19,7 @@ namespace braleto.pa.flickr
         public static UploadParam _uploadParam;
         public static UploadParamList _uploadParamList;
         public static ExceptionController _exceptionController;
-        public static string _cApplicationDir = @"braleTo\ArchiveFlickrUpload";
+        public static string _cApplicationDir = Path.Combine("braleTo", "ArchiveFlickrUpload");
         public static string _cUploadParamFile = "UploadParams.xml";
         /// <summary>
         /// The main entry point for the application.
