@@ -20,7 +20,7 @@ namespace braleto.pa.flickr
 
         public static Flickr GetAuthInstance()
         {
-            var f = new Flickr(ApiKey, SharedSecret);
+            var f = GetInstance();
             f.OAuthAccessToken = OAuthToken.Token;
             f.OAuthAccessTokenSecret = OAuthToken.TokenSecret;
             return f;

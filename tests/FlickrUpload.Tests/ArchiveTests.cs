@@ -25,12 +25,8 @@ namespace braleto.pa.flickr.Tests
             archive.Execute("INSERT INTO favorieten (favorietid, favomschrijving, favcatid) VALUES (10, 'Mountains', 2)");
             archive.Execute("INSERT INTO favorieten (favorietid, favomschrijving, favcatid) VALUES (11, 'Beach', 2)");
             archive.Execute("INSERT INTO favorieten (favorietid, favomschrijving, favcatid) VALUES (12, 'Office', 3)");
-            archive.Execute("INSERT INTO categorie (categorieid, categorie) VALUES (1, 'Travel')");
-            archive.Execute("INSERT INTO categorie (categorieid, categorie) VALUES (2, 'Sports')");
-            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (20, 'Italy', '2019-05-01', '2019-05-10', 1)");
-            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (21, 'Spain', '2019-12-28', '2020-01-03', 1)");
+            archive.AddSeries();
             archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (22, 'Italy again', '2021-06-01', '2021-06-02', 1)");
-            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (23, 'Football', '2019-03-01', '2019-03-01', 2)");
 
             using (var wizard = new FrmUpload())
             {

@@ -15,7 +15,8 @@ namespace braleto.pa.flickr.Tests
         [Fact]
         public void StartRequestSignsInAndOpensWizardOnItsArchiveAndSeries()
         {
-            var archive = ArchiveWithSeries();
+            var archive = new TestArchive();
+            archive.AddSeries();
             var request = new XElement("UploadParam");
             new UploadParam { Server = "localhost", Database = archive.Database, Source = UploadSource.Series, SourceCat = 1, SourceId = 21 }.ToXElement(request);
             Program._authenticated = false;
@@ -44,24 +45,11 @@ namespace braleto.pa.flickr.Tests
             Assert.Equal(21, series.Id);
         }
 
-        /// <summary>
-        /// Two series categories: Travel, with Italy and Spain, and Sports, with Football.
-        /// </summary>
-        private static TestArchive ArchiveWithSeries()
-        {
-            var archive = new TestArchive();
-            archive.Execute("INSERT INTO categorie (categorieid, categorie) VALUES (1, 'Travel')");
-            archive.Execute("INSERT INTO categorie (categorieid, categorie) VALUES (2, 'Sports')");
-            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (20, 'Italy', '2019-05-01', '2019-05-10', 1)");
-            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (21, 'Spain', '2019-12-28', '2020-01-03', 1)");
-            archive.Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (23, 'Football', '2019-03-01', '2019-03-01', 2)");
-            return archive;
-        }
-
         [Fact]
         public void ChoicesSavedAtExitOpenTheWizardAtTheNextStart()
         {
-            var archive = ArchiveWithSeries();
+            var archive = new TestArchive();
+            archive.AddSeries();
             Program._uploadParam = new UploadParam { Server = "localhost", Database = archive.Database, Source = UploadSource.Series, SourceCat = 1, SourceId = 21 };
             typeof(Program).GetMethod("Application_ApplicationExit", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null, EventArgs.Empty });
             Program._uploadParam = null;

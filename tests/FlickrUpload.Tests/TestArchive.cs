@@ -80,6 +80,18 @@ namespace braleto.pa.flickr.Tests
         }
 
         /// <summary>
+        /// Two series categories: Travel, with Italy and Spain, and Sports, with Football.
+        /// </summary>
+        public void AddSeries()
+        {
+            Execute("INSERT INTO categorie (categorieid, categorie) VALUES (1, 'Travel')");
+            Execute("INSERT INTO categorie (categorieid, categorie) VALUES (2, 'Sports')");
+            Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (20, 'Italy', '2019-05-01', '2019-05-10', 1)");
+            Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (21, 'Spain', '2019-12-28', '2020-01-03', 1)");
+            Execute("INSERT INTO reportage (reportageid, omschrijving, periodevan, periodetot, categorie) VALUES (23, 'Football', '2019-03-01', '2019-03-01', 2)");
+        }
+
+        /// <summary>
         /// A photo of film 1 (title "2001 / 7 - number"), in a series, an album or both (0 for none).
         /// </summary>
         public void AddPhoto(int id, string number, string file, int seriesId, int albumId, string description = "", string location = "")
