@@ -27,8 +27,7 @@ namespace braleto.pa.flickr
         [STAThread]
         static void Main(string[] args)
         {
-            // If construction fails, the controller stays null, and the later Start call will then
-            // throw.
+            // If construction fails, the program says so and ends.
             try
             {
                 _exceptionController = new ExceptionController();
@@ -36,6 +35,7 @@ namespace braleto.pa.flickr
             catch (Exception)
             {
                 MessageBox.Show("This application needs to be started with Administrator rights.");
+                return;
             }
             // Any failure in the single-instance check is swallowed, so startup carries on as if
             // this were the first instance.

@@ -395,6 +395,8 @@ namespace braleto.pa.flickr
 			var categories = _server.GetAlbumCategoryList();
 
 			tvCategories.Nodes.Clear();
+			// The albums listed belong to the archive before; a category of this one lists its own.
+			bsAlbums.Clear();
 			// First root level nodes.
 			var nodes   = from c in categories
 							  where c.ParentCategory == -1

@@ -61,6 +61,9 @@ namespace braleto.pa.flickr.Controller
         {
             // build message....
             StringBuilder sb = new StringBuilder();
+            // The caller's message, when given, comes first.
+            if (!string.IsNullOrEmpty(message))
+                sb.AppendLine(message);
             // Each exception takes four lines: a header, then tab-indented type name, message and
             // stack trace.
             sb.AppendLine("Exception:");

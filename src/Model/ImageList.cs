@@ -32,13 +32,12 @@ namespace braleto.pa.flickr.Model
         }
 
         /// <summary>
-        /// Reset runs before base.Clear, while images are still present, then the counters end at
-        /// 0.
+        /// Reset runs after base.Clear, once no images are left, so the counters end at 0.
         /// </summary>
         public new void Clear()
         {
-            Reset();
             base.Clear();
+            Reset();
         }
 
         /// <summary>

@@ -396,12 +396,12 @@ namespace braleto.pa.flickr.Model
         #region Images
 
         /// <summary>
-        /// With skipUploaded set, only an empty flickrkey is matched here; rows with a NULL key are
-        /// not counted.
+        /// With skipUploaded set, images count as not uploaded when flickrkey is either empty or
+        /// NULL, as in GetSeriesImages.
         /// </summary>
         public int GetSeriesImagesCount(int id, bool skipUploaded = false)
         {
-            var include = skipUploaded ? " AND foto.flickrkey = ''" : String.Empty;
+            var include = skipUploaded ? " AND (foto.flickrkey = '' OR foto.flickrkey is NULL)" : String.Empty;
             var sql = String.Format("SELECT count(*) FROM foto WHERE reportageid = {0}{1}", id, include);
             _conn.Open();
             try
@@ -419,8 +419,8 @@ namespace braleto.pa.flickr.Model
 
         public int GetAlbumImagesCount(int id, bool skipUploaded = false)
         {
-            var include = skipUploaded ? " AND foto.flickrkey = '' " : String.Empty;
-            var sql = String.Format("SELECT count(*) FROM al_assoc WHERE parentid = {0}{1}", id, include);
+            var include = skipUploaded ? " AND (foto.flickrkey = '' OR foto.flickrkey is NULL)" : String.Empty;
+            var sql = String.Format("SELECT count(*) FROM al_assoc INNER JOIN foto ON foto.fotoid = al_assoc.childid WHERE parentid = {0}{1}", id, include);
             _conn.Open();
             try
             {
@@ -445,12 +445,11 @@ namespace braleto.pa.flickr.Model
             switch (_version)
             {
                 case ("4.4.0"):
+                default:
                     sql = String.Format("UPDATE favorieten SET flickrkey = @key, flickruser = @user WHERE favorietid = {0}", album.Id);
                     break;
                 case ("4.4.1"):
                     sql = String.Format("UPDATE favorieten SET flickrkey = @key, flickruser = @user, flickrcomplete = '{1}' WHERE favorietid = {0}", album.Id, album.FlickrComplete);
-                    break;
-                default:
                     break;
             }
             _conn.Open();
@@ -481,12 +480,11 @@ namespace braleto.pa.flickr.Model
             switch (_version)
             {
                 case ("4.4.0"):
+                default:
                     sql = String.Format("UPDATE reportage SET flickrkey = @key, flickruser = @user WHERE reportageid = {0}", series.Id);
                     break;
                 case ("4.4.1"):
                     sql = String.Format("UPDATE reportage SET flickrkey = @key, flickruser = @user, flickrcomplete = '{1}'  WHERE reportageid = {0}", series.Id, series.FlickrComplete);
-                    break;
-                default:
                     break;
             }
             _conn.Open();
@@ -506,14 +504,14 @@ namespace braleto.pa.flickr.Model
         }
 
         /// <summary>
-        /// With skipUploaded set, only a NULL flickrkey counts as not uploaded here. The parentid
+        /// With skipUploaded set, an empty or NULL flickrkey counts as not uploaded. The parentid
         /// test is part of the join condition, which for an inner join gives the same rows as a
         /// WHERE clause. Images are sorted by fotoid.
         /// </summary>
         public ImageList GetAlbumImages(int id, bool skipUploaded = false)
         {
             var ret = new ImageList();
-            var include = skipUploaded ? " AND foto.flickrkey IS NULL" : String.Empty;
+            var include = skipUploaded ? " AND (foto.flickrkey = '' OR foto.flickrkey IS NULL)" : String.Empty;
             var sql = String.Format("SELECT {1} FROM foto " +
                                     " INNER JOIN film ON foto.filmid = film.filmid" +
                                     " INNER JOIN al_assoc a ON foto.fotoid = a.childid AND a.parentid = {0}{2} ORDER BY foto.fotoid", id, ImageFields, include);

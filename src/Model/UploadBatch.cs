@@ -232,8 +232,8 @@ namespace braleto.pa.flickr.Model
                 Set.ToXElement(set);
                 result.Add(set);
             }
-            result.Add(new XElement("Status", Status));
-            result.Add(new XElement("Source", Source));
+            result.Add(new XElement("Status", (int)Status));
+            result.Add(new XElement("Source", (int)Source));
         }
         /// <summary>
         /// Album is read before Series. When both are present, the series key ends up in FlickrKey.
@@ -375,6 +375,8 @@ namespace braleto.pa.flickr.Model
                                 photos.Add(photo);
                             }
                         }
+                        else
+                            throw new ConnectionException("Ping failed. Error getting photoset photos");
 
                     }
                 }
@@ -518,8 +520,8 @@ namespace braleto.pa.flickr.Model
                                         }
 
                                     }
-
-                                    throw new ImageUploadException("Error adding image to photoset (1):" + image.FotoNo, exc);
+                                    else
+                                        throw new ImageUploadException("Error adding image to photoset (1):" + image.FotoNo, exc);
                                 }
                             }
                         }
@@ -666,7 +668,7 @@ namespace braleto.pa.flickr.Model
         {
             if (NetworkInterface.GetIsNetworkAvailable())
             {
-                var ping = new Ping();
+                using (var ping = new Ping())
                 for (int i = 0; i < 10; i++)
                 {
                     try
@@ -927,7 +929,11 @@ namespace braleto.pa.flickr.Model
                 try
                 {
 
-                    using (Image bmp = Image.FromFile(image.DefaultFileName))
+                    // Loaded from a copy: the image holds its file open, and the file itself is
+                    // replaced below.
+                    var sourceFileName = image.DefaultFileName + ".source";
+                    File.Copy(image.DefaultFileName, sourceFileName, true);
+                    using (Image bmp = Image.FromFile(sourceFileName))
                     {
                         bool change = false;
                         if (PreProcessingSettings.CorrectOrientation) 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using braleto.pa.flickr.Model;
 using Xunit;
@@ -64,6 +63,31 @@ namespace braleto.pa.flickr.Tests
         }
 
         [Fact]
+        public void ChoosingAnotherArchiveEmptiesTheAlbumsOfTheOneBefore()
+        {
+            var other = new TestArchive();
+            var archive = new TestArchive();
+            archive.Execute("INSERT INTO favcat (favcatid, favcategorienaam, parentcatid) VALUES (1, 'Family', NULL)");
+            archive.Execute("INSERT INTO favorieten (favorietid, favomschrijving, favcatid) VALUES (10, 'Beach', 1)");
+            File.AppendAllText(Path.Combine(archive.Folder, "archive4.asf"), "TArchiveList.archive1=localhost|Other|" + other.Database + "\n");
+
+            using (var wizard = new FrmUpload())
+            {
+                wizard.Show();
+                TestArchive.Click(wizard, "btnNext");
+                var tree = TestArchive.Get<TreeView>(wizard, "tvCategories");
+                tree.SelectedNode = tree.Nodes[0];
+                var albums = TestArchive.Get<BindingSource>(wizard, "bsAlbums");
+                Assert.Equal(new[] { "Beach" }, Names(albums));
+
+                TestArchive.Click(wizard, "btnBack");
+                TestArchive.Get<BindingSource>(wizard, "bsArchives").Position = 1;
+                Assert.Empty(tree.Nodes);
+                Assert.Empty(albums);
+            }
+        }
+
+        [Fact]
         public void WizardSaysWhenArchiveListIsMissing()
         {
             var archive = new TestArchive();
@@ -71,7 +95,7 @@ namespace braleto.pa.flickr.Tests
             string message = null;
             TestArchive.WhenShown<Form>(box =>
             {
-                message = box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(box)).OfType<string>().FirstOrDefault(s => s.StartsWith("File not found"));
+                message = TestArchive.Text(box, "File not found");
                 box.Close();
             });
 

@@ -80,6 +80,34 @@ namespace braleto.pa.flickr.Tests
         }
 
         [Fact]
+        public void StartThatCannotWriteTheEventLogSaysSoAndEnds()
+        {
+            var controller = Program._exceptionController;
+            var channels = System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels.Length;
+            string message = null;
+            TestArchive.WhenShown<Form>(box =>
+            {
+                message = TestArchive.Text(box, "This application");
+                box.Close();
+            });
+            // The event log's folder cannot be made, as without the rights to it.
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/dev/null/eventlog");
+            Program._exceptionController = null;
+            try
+            {
+                typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+                Program._exceptionController = controller;
+            }
+            Assert.Equal("This application needs to be started with Administrator rights.", message);
+            // It ends there: no single instance is set up.
+            Assert.Equal(channels, System.Runtime.Remoting.Channels.ChannelServices.RegisteredChannels.Length);
+        }
+
+        [Fact]
         public void LaterStartHandsItsArgumentsToTheFirstInstance()
         {
             string[] received = null;

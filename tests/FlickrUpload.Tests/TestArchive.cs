@@ -160,6 +160,14 @@ namespace braleto.pa.flickr.Tests
         }
 
         /// <summary>
+        /// The text of a form, such as a message box, that starts with start.
+        /// </summary>
+        public static string Text(Form box, string start)
+        {
+            return box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(f => f.GetValue(box)).OfType<string>().FirstOrDefault(s => s.StartsWith(start));
+        }
+
+        /// <summary>
         /// Opens the wizard with the main window's Upload button, lets choose pick the source on the
         /// source page and any option, goes on with Next and the wizard's Upload button, and waits until
         /// the main window's queue has run every batch.

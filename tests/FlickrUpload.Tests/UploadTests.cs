@@ -78,6 +78,57 @@ namespace braleto.pa.flickr.Tests
         }
 
         [Fact]
+        public void SkippingUploadedPhotosSendsThoseWithoutKeyInAnArchiveOfAnotherVersion()
+        {
+            // A version that Server holds no statements of gets those of 4.4.0.
+            _archive.Execute("UPDATE systeem SET txtvalue = '4.3.0' WHERE systeemkey = 'dbVersion'");
+            AddAlbum(10, "Beach", 101, 102, 103);
+            _archive.Execute("UPDATE foto SET flickrkey = '' WHERE fotoid = 102");
+            _archive.Execute("UPDATE foto SET flickrkey = '999' WHERE fotoid = 103");
+
+            var batch = TestArchive.UploadThroughWizard(wizard =>
+            {
+                ChooseAlbums(wizard);
+                TestArchive.Get<CheckBox>(wizard, "cbxSkipFlickrImage").Checked = true;
+            }).Single();
+
+            Assert.Equal(UploadStatus.Complete, batch.Status);
+            Assert.Equal(new[] { 2, 2, 0 }, new[] { batch.ImageCount, batch.Uploaded, batch.ToDo });
+            Assert.Equal(2, TestArchive.SetPhotos(Key("favorieten", "favorietid", 10)).Length);
+            Assert.Equal("999", Key("foto", "fotoid", 103));
+        }
+
+        [Fact]
+        public void PhotoWhoseKeyIsInTheSetUnderAnotherTitleIsUploadedAgain()
+        {
+            AddAlbum(10, "Beach", 101);
+            TestArchive.UploadThroughWizard(ChooseAlbums);
+            _archive.Execute("UPDATE foto SET fotonr = '1b' WHERE fotoid = 101");
+
+            var batch = TestArchive.UploadThroughWizard(ChooseAlbums).Single();
+
+            Assert.Equal(UploadStatus.Complete, batch.Status);
+            Assert.Equal(1, batch.Uploaded);
+            var photos = TestArchive.SetPhotos(Key("favorieten", "favorietid", 10));
+            Assert.Equal(new[] { "2001 / 7 - 101", "2001 / 7 - 1b" }, photos.Select(p => (string)p.Attribute("title")));
+            Assert.Equal(photos[1].Attribute("id").Value, Key("foto", "fotoid", 101));
+        }
+
+        [Fact]
+        public void SavedBatchLoadsWithItsStatusAndSourceAndAClearedListCountsNothing()
+        {
+            var file = Path.Combine(_archive.Folder, "batch.xml");
+            XPersistent.SaveToFile(new UploadBatch { Status = UploadStatus.CompleteWithErrors, Source = UploadSource.Series }, file);
+            var loaded = XPersistent.LoadFromFile<UploadBatch>(file);
+            Assert.Equal(UploadStatus.CompleteWithErrors, loaded.Status);
+            Assert.Equal(UploadSource.Series, loaded.Source);
+
+            var images = new Model.ImageList { new UploadImage { FlickrKey = "1" }, new UploadImage { SkipUpload = true } };
+            images.Clear();
+            Assert.Equal(new[] { 0, 0 }, new[] { images.Uploaded, images.Skipped });
+        }
+
+        [Fact]
         public void SeriesUploadCountsMissingFileAsErrorAndOtherFileAsSkipped()
         {
             _archive.Execute("INSERT INTO categorie (categorieid, categorie) VALUES (1, 'Travel')");
