@@ -33,6 +33,11 @@ namespace braleto.pa.flickr.Model
         private const string CAlbumFields441 = "f.favorietid ,f.favomschrijving ,c.favcategorienaam, f.flickrkey, f.flickruser, f.flickrcomplete";
         private const string CAlbumWhere440 = "";
         private const string CAlbumWhere441 = " AND f.flickrcomplete = '0'";
+        /// <summary>
+        /// The filter of the image readers and counters for skipUploaded: an empty or NULL
+        /// flickrkey counts as not uploaded.
+        /// </summary>
+        private const string CNotUploadedWhere = " AND (foto.flickrkey = '' OR foto.flickrkey is NULL)";
         private const string CImageFields440 = "foto.fotoid, foto.fotonr, foto.defaultfilename, foto.photographer, film.jaar, film.volgnr, foto.omschrijving, foto.locatie, foto.flickrkey, foto.flickruser, foto.filename";
         #endregion
         readonly FbConnection _conn;
@@ -256,7 +261,7 @@ namespace braleto.pa.flickr.Model
         public ImageList GetSeriesImages(int id, bool skipUploaded = false)
         {
             var ret = new ImageList();
-            var include = skipUploaded ? " AND (foto.flickrkey = '' OR foto.flickrkey is NULL)" : String.Empty;
+            var include = skipUploaded ? CNotUploadedWhere : String.Empty;
             var sql = String.Format("SELECT {1} FROM foto INNER JOIN film ON foto.filmid = film.filmid WHERE foto.reportageid = {0}{2}", id, ImageFields, include);
             _conn.Open();
             try
@@ -401,7 +406,7 @@ namespace braleto.pa.flickr.Model
         /// </summary>
         public int GetSeriesImagesCount(int id, bool skipUploaded = false)
         {
-            var include = skipUploaded ? " AND (foto.flickrkey = '' OR foto.flickrkey is NULL)" : String.Empty;
+            var include = skipUploaded ? CNotUploadedWhere : String.Empty;
             var sql = String.Format("SELECT count(*) FROM foto WHERE reportageid = {0}{1}", id, include);
             _conn.Open();
             try
@@ -419,7 +424,7 @@ namespace braleto.pa.flickr.Model
 
         public int GetAlbumImagesCount(int id, bool skipUploaded = false)
         {
-            var include = skipUploaded ? " AND (foto.flickrkey = '' OR foto.flickrkey is NULL)" : String.Empty;
+            var include = skipUploaded ? CNotUploadedWhere : String.Empty;
             var sql = String.Format("SELECT count(*) FROM al_assoc INNER JOIN foto ON foto.fotoid = al_assoc.childid WHERE parentid = {0}{1}", id, include);
             _conn.Open();
             try
@@ -511,7 +516,7 @@ namespace braleto.pa.flickr.Model
         public ImageList GetAlbumImages(int id, bool skipUploaded = false)
         {
             var ret = new ImageList();
-            var include = skipUploaded ? " AND (foto.flickrkey = '' OR foto.flickrkey IS NULL)" : String.Empty;
+            var include = skipUploaded ? CNotUploadedWhere : String.Empty;
             var sql = String.Format("SELECT {1} FROM foto " +
                                     " INNER JOIN film ON foto.filmid = film.filmid" +
                                     " INNER JOIN al_assoc a ON foto.fotoid = a.childid AND a.parentid = {0}{2} ORDER BY foto.fotoid", id, ImageFields, include);
