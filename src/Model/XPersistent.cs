@@ -21,7 +21,7 @@ namespace braleto.pa.flickr.Model
             }
             XElement item = doc.Root;
             T result = new T();
-            (result as XPersistent).FromXElement(item);
+            result.FromXElement(item);
             return result;
         }
 
@@ -34,7 +34,7 @@ namespace braleto.pa.flickr.Model
             }
             XElement item = doc.Root;
             T result = new T();
-            (result as XPersistent).FromXElement(item);
+            result.FromXElement(item);
             return result;
         }
 
