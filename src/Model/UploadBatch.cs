@@ -195,8 +195,7 @@ namespace braleto.pa.flickr.Model
         {
             get
             {
-                var result = ImageCount - (Uploaded + Skipped + Errors);
-                return result;
+                return ImageCount - (Uploaded + Skipped + Errors);
             }
         }
         public int Uploaded { get { return Images.Uploaded; } }
@@ -1030,8 +1029,7 @@ namespace braleto.pa.flickr.Model
         {
             get
             {
-                var root = TempFilesDir;
-                return Path.Combine(root, Description);
+                return Path.Combine(TempFilesDir, Description);
             }
         }
 
