@@ -50,7 +50,7 @@ namespace braleto.pa.flickr.Model
             if (handler != null) handler(this, EventArgs.Empty);
         }
         private BackgroundWorker _uploader;
-        private BackgroundWorker _preproccesor;
+        private BackgroundWorker _preprocessor;
         
         private Flickr _flickr;
         private bool _preprocessed;
@@ -709,9 +709,9 @@ namespace braleto.pa.flickr.Model
                 _uploader.CancelAsync();
             }
 
-            if (_preproccesor != null)
+            if (_preprocessor != null)
             {
-                _preproccesor.CancelAsync();
+                _preprocessor.CancelAsync();
             }
         }
         /// <summary>
@@ -883,21 +883,21 @@ namespace braleto.pa.flickr.Model
 
         private void ChangeImageFormats()
         {
-            _preproccesor = new BackgroundWorker { WorkerReportsProgress = true
+            _preprocessor = new BackgroundWorker { WorkerReportsProgress = true
 
 , WorkerSupportsCancellation = true };
-            _preproccesor.DoWork += _preproccesor_DoWork;
-            _preproccesor.RunWorkerCompleted += _preproccesor_RunWorkerCompleted;
-            _preproccesor.ProgressChanged += _preproccesor_ProgressChanged;
-            _preproccesor.RunWorkerAsync();
+            _preprocessor.DoWork += _preprocessor_DoWork;
+            _preprocessor.RunWorkerCompleted += _preprocessor_RunWorkerCompleted;
+            _preprocessor.ProgressChanged += _preprocessor_ProgressChanged;
+            _preprocessor.RunWorkerAsync();
         }
 
-        private void _preproccesor_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void _preprocessor_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             OnPreprocessProgress(new ImageEventHandlerArgs((UploadImage)e.UserState));
         }
 
-        private void _preproccesor_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void _preprocessor_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             OnPreprocessComplete();
             _preprocessed = true;
@@ -907,12 +907,12 @@ namespace braleto.pa.flickr.Model
         /// Progress is reported before the checks, so every image raises an event, including
         /// ignored ones. A failing image is logged and keeps its unchanged file.
         /// </summary>
-        private void _preproccesor_DoWork(object sender, DoWorkEventArgs e)
+        private void _preprocessor_DoWork(object sender, DoWorkEventArgs e)
         {
            
             foreach (UploadImage image in Images)
             {
-                _preproccesor.ReportProgress(1, image);
+                _preprocessor.ReportProgress(1, image);
                 if (image.Ignore) continue;
                 if (!string.IsNullOrEmpty(image.FlickrKey) && PreProcessingSettings.SkipFlickrImages) continue;
                 if (!Utilities.IsImageFile(image.DefaultFileName))
