@@ -101,15 +101,15 @@ namespace braleto.pa.flickr
 		{
 			// SingleOrDefault throws if two archives share the same server and database, ignoring
 			// case. The settings must therefore hold each such pair at most once.
-			var path = this._archives.SingleOrDefault(a => a.Server.Equals(server, StringComparison.InvariantCultureIgnoreCase)
+			var archive = this._archives.SingleOrDefault(a => a.Server.Equals(server, StringComparison.InvariantCultureIgnoreCase)
 																	&& a.Database.Equals(database, StringComparison.InvariantCultureIgnoreCase));
 			// The flag is cleared before the position moves. This lets bsArchives_PositionChanged
 			// run for the restored archive, so its sources load and the wizard jumps to the source
 			// tab.
 			this._loading = false;
 
-			if (path != null)
-				this.bsArchives.Position = this.bsArchives.IndexOf(path);
+			if (archive != null)
+				this.bsArchives.Position = this.bsArchives.IndexOf(archive);
 
 			this._setNameLocked = false;
 		}
@@ -490,8 +490,8 @@ namespace braleto.pa.flickr
 			Rebind(bsAlbums, albums);
 			if ((Program._uploadParam != null) && (Program._uploadParam.Source == UploadSource.Album))
 			{
-				var album = albums.FindIndex(0, a => a.Id == Program._uploadParam.SourceId);
-				bsAlbums.Position = (album < 0) ? 0 : album;
+				var albumIndex = albums.FindIndex(0, a => a.Id == Program._uploadParam.SourceId);
+				bsAlbums.Position = (albumIndex < 0) ? 0 : albumIndex;
 			}
 
 			SetWizardButtons();
