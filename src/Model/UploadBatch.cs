@@ -937,8 +937,8 @@ namespace braleto.pa.flickr.Model
                         bool change = false;
                         if (PreProcessingSettings.CorrectOrientation) 
                         {
-                            var correction = new ExifReader(bmp);
-                            var orientation = correction.OrientationCorrection;
+                            var exifReader = new ExifReader(bmp);
+                            var orientation = exifReader.OrientationCorrection;
                             var landscape = bmp.Width >= bmp.Height;
                             if (orientation != RotateFlipType.RotateNoneFlipNone)
                             {
