@@ -120,12 +120,12 @@ namespace braleto.pa.flickr
             // Requests that arrive before the main form exists are dropped.
             if (args == null || _mainFrm == null)
                 return;
-            Action<bool> x = (a =>
+            Action<bool> appendAndActivate = (showUpload =>
             {
                 _mainFrm.AppendArgs(args.CommandLineArgs);
-                _mainFrm.Activate(a);
+                _mainFrm.Activate(showUpload);
             });
-            _mainFrm.Invoke(x, true);
+            _mainFrm.Invoke(appendAndActivate, true);
         }
     }
 }
